@@ -1806,7 +1806,7 @@ namespace TELSAFEN
         /// opened only on first use, tracked by its Is_*_FileOpened flag. Later calls only replay
         /// it.
         /// </summary>
-        public void PlayVideo(string chkName, uint mode)
+        public void PlayVideo(string chkName, uint mode = 0)
         {
             switch (chkName)
             {
@@ -2210,7 +2210,7 @@ namespace TELSAFEN
             OKBtn.Visible = true;
             CancelBtn.Visible = true;
             ApplyBtn.Visible = true;
-            VideoWnd.Show();
+            VideoWnd.Visible = isVideoActive;
             PanelPlayer.Visible = true;
             ClosePicBtn.Visible = true;
             MinPicBtn.Visible = true;

@@ -13,7 +13,6 @@ using System.Drawing.Imaging;
 using TELSAFEN.Properties;
 using TELSAFEN.Library;
 using static TELSAFEN.Library.ElanRegistry;
-using TELSAFEN.Library.Ini;
 using TELSAFEN.Component.FunctionPage.item;
 
 namespace TELSAFEN.Component.FunctionPage
@@ -151,6 +150,7 @@ namespace TELSAFEN.Component.FunctionPage
             Visible = false;
 
             CreateImgThread = new Thread(DoThread);
+            CreateImgThread.IsBackground = true;
             bPaintNow = true;
             CreateImgThread.Start();
         }
@@ -934,9 +934,9 @@ namespace TELSAFEN.Component.FunctionPage
         /// </summary>
         private void OpenUI()
         {
-            if (InvokeRequired)
+            if (Parent.InvokeRequired)
             {
-                Invoke(new MethodInvoker(OpenUI));
+                Parent.Invoke(new MethodInvoker(OpenUI));
             }
             else
             {
