@@ -3,8 +3,8 @@
  * runs under Mono on Linux. Built as libuser32.so (also linked as libUser32.so and libwinmm.so, and
  * loaded with LD_PRELOAD for the kernel32 calls, which Mono looks up in the process itself).
  * Window messages go into Mono's own window system (System.Windows.Forms.XplatUI) through Mono's
- * embedding API. There is no touchpad driver window and no video: MCI keeps each clip's state and
- * prints every command on stderr.
+ * embedding API, on the calling managed thread and in its application domain. There is no touchpad
+ * driver window and no video: MCI keeps each clip's state and prints every command on stderr.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -25,8 +25,6 @@
 
 /* ---- Mono's window system, reached through the embedding API ---- */
 
-static void *(*p_get_root_domain)(void);
-static void *(*p_thread_attach)(void *);
 static void *(*p_image_loaded)(const char *);
 static void *(*p_class_from_name)(void *, const char *, const char *);
 static void *(*p_get_method)(void *, const char *, int);
@@ -37,8 +35,6 @@ static void (*p_raise_exception)(void *);
 static void *xplatui_method(const char *name, int argc)
 {
     if (!p_runtime_invoke) {
-        p_get_root_domain = dlsym(RTLD_DEFAULT, "mono_get_root_domain");
-        p_thread_attach = dlsym(RTLD_DEFAULT, "mono_thread_attach");
         p_image_loaded = dlsym(RTLD_DEFAULT, "mono_image_loaded");
         p_class_from_name = dlsym(RTLD_DEFAULT, "mono_class_from_name");
         p_get_method = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
@@ -46,7 +42,6 @@ static void *xplatui_method(const char *name, int argc)
         p_raise_exception = dlsym(RTLD_DEFAULT, "mono_raise_exception");
         p_runtime_invoke = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
     }
-    p_thread_attach(p_get_root_domain());
     void *klass = p_class_from_name(p_image_loaded("System.Windows.Forms"), "System.Windows.Forms", "XplatUI");
     return p_get_method(klass, name, argc);
 }
