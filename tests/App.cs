@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -90,7 +91,7 @@ namespace TELSAFEN.Tests
             {
                 Assert.True(watch.ElapsedMilliseconds < 10000, "timed out");
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
+                Thread.Sleep(10);
             }
         }
 
