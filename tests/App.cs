@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using TELSAFEN.Component.FunctionPage.item;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -74,6 +75,12 @@ namespace TELSAFEN.Tests
             return form;
         }
 
+        /// <summary>Starts the window as Program.Main does once its checks have passed.</summary>
+        public static MainForm Start(params string[] args)
+        {
+            return Show(new MainForm(args));
+        }
+
         /// <summary>Lets the gesture page's start thread finish before the form goes away.</summary>
         public static void Close(MainForm form)
         {
@@ -109,6 +116,16 @@ namespace TELSAFEN.Tests
         public static Control Page(MainForm form, string name)
         {
             return Get<Control>(form, name);
+        }
+
+        public static CheckLabelBar Row(MainForm form, string page, string row)
+        {
+            return Get<CheckLabelBar>(Page(form, page), row);
+        }
+
+        public static CheckLabelNormal Tick(MainForm form, string page, string tick)
+        {
+            return Get<CheckLabelNormal>(Page(form, page), tick);
         }
 
         /// <summary>A left press and release, as the window system delivers them.</summary>

@@ -30,7 +30,7 @@ namespace TELSAFEN.Tests
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture);
             try
             {
-                return App.Show(new MainForm(new string[0]));
+                return App.Start();
             }
             finally
             {

@@ -10,11 +10,6 @@ namespace TELSAFEN.Tests
 {
     public class PageTests
     {
-        static CheckLabelBar Row(MainForm form, string page, string row)
-        {
-            return App.Get<CheckLabelBar>(App.Page(form, page), row);
-        }
-
         static string PlayingClip(MainForm form)
         {
             return App.Get<MciLib>(form, "cmdMci").curFileName;
@@ -24,7 +19,7 @@ namespace TELSAFEN.Tests
         public void AMenuEntryShowsItsPageAloneWithTheHighlightAndVideoOnlyOnGesturePages()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new string[0]));
+            MainForm form = App.Start();
             LinkLabel touchpad = App.Get<LinkLabel>(form, "Menu_TB"), gesture = App.Get<LinkLabel>(form, "Menu_Gesture");
             App.Click(touchpad);
             Assert.True(App.Page(form, "TB").Visible);
@@ -54,16 +49,16 @@ namespace TELSAFEN.Tests
                 key.SetValue("SC_Enable", 0);
                 key.SetValue("Tap_Activate_Enable", 0);
             });
-            MainForm form = App.Show(new MainForm(new string[0]));
-            Assert.False(Row(form, "Gesture", "check_zoom").Visible);
-            Assert.True(Row(form, "Gesture", "check_rotate").Visible);
+            MainForm form = App.Start();
+            Assert.False(App.Row(form, "Gesture", "check_zoom").Visible);
+            Assert.True(App.Row(form, "Gesture", "check_rotate").Visible);
             foreach (string row in new[] { "check_switchwnd", "check_returndesk", "check_switchpage" })
-                Assert.False(Row(form, "Gesture", row).Visible);
-            Assert.False(Row(form, "Gesture", "check_scroll").CheckStatus);
-            Assert.True(Row(form, "Gesture", "check_popup").CheckStatus);
-            Assert.False(Row(form, "Gesture", "check_activate").CheckStatus);
-            Assert.False(Row(form, "Gesture", "check_drag").CheckItem.Enabled);
-            Assert.Equal(App.Resource("checkbox1_normal"), App.Colour(Row(form, "Gesture", "check_scroll").CheckItem.Image));
+                Assert.False(App.Row(form, "Gesture", row).Visible);
+            Assert.False(App.Row(form, "Gesture", "check_scroll").CheckStatus);
+            Assert.True(App.Row(form, "Gesture", "check_popup").CheckStatus);
+            Assert.False(App.Row(form, "Gesture", "check_activate").CheckStatus);
+            Assert.False(App.Row(form, "Gesture", "check_drag").CheckItem.Enabled);
+            Assert.Equal(App.Resource("checkbox1_normal"), App.Colour(App.Row(form, "Gesture", "check_scroll").CheckItem.Image));
             App.Close(form);
         }
 
@@ -71,8 +66,8 @@ namespace TELSAFEN.Tests
         public void TapRulesActivateAndDragAndAnyTickEnablesApply()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new string[0]));
-            CheckLabelBar tap = Row(form, "Gesture", "check_select"), activate = Row(form, "Gesture", "check_activate"), drag = Row(form, "Gesture", "check_drag");
+            MainForm form = App.Start();
+            CheckLabelBar tap = App.Row(form, "Gesture", "check_select"), activate = App.Row(form, "Gesture", "check_activate"), drag = App.Row(form, "Gesture", "check_drag");
             Control apply = App.Get<Control>(form, "ApplyBtn");
             Assert.False(apply.Enabled);
 
@@ -101,11 +96,11 @@ namespace TELSAFEN.Tests
         public void HoveringARowHighlightsItAndAsksForItsClip()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new string[0]));
-            CheckLabelBar scroll = Row(form, "Gesture", "check_scroll");
+            MainForm form = App.Start();
+            CheckLabelBar scroll = App.Row(form, "Gesture", "check_scroll");
             App.Hover(scroll.CheckItem);
             Assert.NotNull(scroll.HighlineLabel.Image);
-            Assert.Null(Row(form, "Gesture", "check_select").HighlineLabel.Image);
+            Assert.Null(App.Row(form, "Gesture", "check_select").HighlineLabel.Image);
             Assert.Equal("2F_Scroll.avi", PlayingClip(form));
             App.Close(form);
         }
@@ -114,17 +109,17 @@ namespace TELSAFEN.Tests
         public void ZoomAndSwitchWindowRowsPlayTheWindows8ClipsOnlyOnWindows8()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new string[0]));
+            MainForm form = App.Start();
             Assert.True(form.isWIN8Version);
-            App.Hover(Row(form, "Gesture", "check_zoom").HelpLabel);
+            App.Hover(App.Row(form, "Gesture", "check_zoom").HelpLabel);
             Assert.Equal("2F_Zoom_all.avi", PlayingClip(form));
             Common.WIN8Version = false;
-            App.Hover(Row(form, "Gesture", "check_zoom").ItemLabel);
+            App.Hover(App.Row(form, "Gesture", "check_zoom").ItemLabel);
             Assert.Equal("2F_Zoom.avi", PlayingClip(form));
-            App.Hover(Row(form, "Gesture", "check_switchwnd").CheckItem);
+            App.Hover(App.Row(form, "Gesture", "check_switchwnd").CheckItem);
             Assert.Equal("3F_SwitchWnd.avi", PlayingClip(form));
             Common.WIN8Version = true;
-            App.Hover(Row(form, "Gesture", "check_switchwnd").ItemLabel);
+            App.Hover(App.Row(form, "Gesture", "check_switchwnd").ItemLabel);
             Assert.Equal("3F_Changepage_tab.avi", PlayingClip(form));
             App.Close(form);
         }
@@ -133,12 +128,12 @@ namespace TELSAFEN.Tests
         public void TheEdgeSwipePageLoadsItsRowsPlaysTheirClipsAndSavesThem()
         {
             App.Seed(user: key => key.SetValue("Win8EdgeSwipeTop_Enable", 0));
-            MainForm form = App.Show(new MainForm(new string[0]));
+            MainForm form = App.Start();
             App.Click(App.Get<LinkLabel>(form, "Menu_Metro"));
-            CheckLabelBar top = Row(form, "MetroGesture", "check_TopSwipe");
+            CheckLabelBar top = App.Row(form, "MetroGesture", "check_TopSwipe");
             Assert.False(top.CheckStatus);
-            Assert.True(Row(form, "MetroGesture", "check_RightSwipe").CheckStatus);
-            App.Hover(Row(form, "MetroGesture", "check_LeftSwipe").CheckItem);
+            Assert.True(App.Row(form, "MetroGesture", "check_RightSwipe").CheckStatus);
+            App.Hover(App.Row(form, "MetroGesture", "check_LeftSwipe").CheckItem);
             Assert.Equal("1F_changepage.avi", PlayingClip(form));
             App.Click(top.CheckItem);
             Assert.True(App.Get<Control>(form, "ApplyBtn").Enabled);
@@ -151,7 +146,7 @@ namespace TELSAFEN.Tests
         public void WithoutTheEdgeSwipeFlagTheWindows8EntryStaysHidden()
         {
             App.Seed(user: key => key.SetValue("EdgeSwipeWin8_Display", 0));
-            MainForm form = App.Show(new MainForm(new string[0]));
+            MainForm form = App.Start();
             Assert.False(App.Get<Control>(form, "Menu_Metro").Visible);
             Assert.True(App.Get<Control>(form, "Menu_MD").Visible);
             App.Close(form);
@@ -161,7 +156,7 @@ namespace TELSAFEN.Tests
         public void TheSwapTickSwapsTheIconsAndApplySwapsTheButtons()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new[] { "1" }));
+            MainForm form = App.Start("1");
             Control touchpad = App.Page(form, "TB");
             App.Click(App.Get<CheckLabelNormal>(touchpad, "check_btn_func").CheckItem);
             Assert.Equal(App.Resource("PicRightIcon"), App.Colour(App.Get<Label>(touchpad, "PicLeftFuncIcon").Image));
@@ -178,7 +173,7 @@ namespace TELSAFEN.Tests
         public void TheUsbMouseTickSwitchesThePictureAndApplySavesIt()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new[] { "2" }));
+            MainForm form = App.Start("2");
             Control mouse = App.Page(form, "MD");
             Label sign = App.Get<Label>(mouse, "PicCheckSign");
             Assert.Equal(App.Resource("tick"), App.Colour(sign.Image));
@@ -193,8 +188,8 @@ namespace TELSAFEN.Tests
         public void ResumingFromSleepAsksForTheHoveredRowsClipAgain()
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new string[0]));
-            App.Hover(Row(form, "Gesture", "check_rotate").CheckItem);
+            MainForm form = App.Start();
+            App.Hover(App.Row(form, "Gesture", "check_rotate").CheckItem);
             App.Get<MciLib>(form, "cmdMci").curFileName = string.Empty;
             App.SendMessage(form.Handle, 0x0218, (UIntPtr)7, IntPtr.Zero);
             Assert.Equal("2F_Rotation.avi", PlayingClip(form));

@@ -54,7 +54,7 @@ namespace TELSAFEN.Tests
         public void TheFirstArgumentOpensThatPage(string arg, uint page, string shown)
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new[] { arg }));
+            MainForm form = App.Start(arg);
             Assert.Equal(page, form.unPageMode);
             Assert.True(App.Page(form, shown).Visible);
             Assert.False(App.Page(form, "Gesture").Visible);
@@ -67,7 +67,7 @@ namespace TELSAFEN.Tests
         public void AnArgumentOutOfRangeOrNotANumberOpensTheGesturePage(string arg)
         {
             App.Seed();
-            MainForm form = App.Show(new MainForm(new[] { arg }));
+            MainForm form = App.Start(arg);
             Assert.Equal(0u, form.unPageMode);
             Assert.True(App.Page(form, "Gesture").Visible);
             App.Close(form);
