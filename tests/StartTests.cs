@@ -45,6 +45,7 @@ namespace TELSAFEN.Tests
                 if (!exited)
                     second.Kill();
                 Assert.True(exited);
+                Assert.Equal(0, second.ExitCode);
             }
         }
 
@@ -58,6 +59,7 @@ namespace TELSAFEN.Tests
             Assert.Equal(page, form.unPageMode);
             Assert.True(App.Page(form, shown).Visible);
             Assert.False(App.Page(form, "Gesture").Visible);
+            Assert.False(form.VideoWnd.Visible);
             App.Close(form);
         }
 
