@@ -158,7 +158,7 @@ namespace TELSAFEN.Tests
             App.Seed();
             MainForm form = App.Start("1");
             Control touchpad = App.Page(form, "TB");
-            App.Click(App.Get<CheckLabelNormal>(touchpad, "check_btn_func").CheckItem);
+            App.Click(App.Tick(form, "TB", "check_btn_func").CheckItem);
             Assert.Equal(App.Resource("PicRightIcon"), App.Colour(App.Get<Label>(touchpad, "PicLeftFuncIcon").Image));
             Assert.Equal(App.Resource("PicLeftIcon"), App.Colour(App.Get<Label>(touchpad, "PicRightFuncIcon").Image));
             Assert.Equal(App.Get<ResourceManager>(touchpad, "resources").GetString("right_function_text"), App.Get<string>(touchpad, "LabelLeftFuncText"));
@@ -177,7 +177,7 @@ namespace TELSAFEN.Tests
             Control mouse = App.Page(form, "MD");
             Label sign = App.Get<Label>(mouse, "PicCheckSign");
             Assert.Equal(App.Resource("tick"), App.Colour(sign.Image));
-            App.Click(App.Get<CheckLabelNormal>(mouse, "check_mouse").ItemLabel);
+            App.Click(App.Tick(form, "MD", "check_mouse").ItemLabel);
             Assert.Equal(App.Resource("prohibit"), App.Colour(sign.Image));
             App.Press(form, "ApplyBtn");
             Assert.Equal(1, App.User("DisableWhenDetectUSBMouse"));
