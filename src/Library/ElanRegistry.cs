@@ -4,6 +4,7 @@
  * value is a DWORD 0/1, read and saved under the same name through the ValueNames table.
  */
 using System;
+using System.Reflection;
 using Microsoft.Win32;
 
 namespace TELSAFEN.Library
@@ -91,6 +92,11 @@ namespace TELSAFEN.Library
             return typeof(RegSetting).GetField(ValueNames[row, 0]).GetValue(setting);
         }
 
+        private static FieldInfo Field(object group, int row)
+        {
+            return group.GetType().GetField(ValueNames[row, 1]);
+        }
+
         private static void ReadReg(RegistryKey root, RegSetting setting)
         {
             using (RegistryKey key = root.OpenSubKey(BrirarelKey, false))
@@ -98,7 +104,7 @@ namespace TELSAFEN.Library
                 for (int i = 0; i < ValueNames.GetLength(0); i++)
                 {
                     object group = Group(setting, i);
-                    group.GetType().GetField(ValueNames[i, 1]).SetValue(group, key?.GetValue(ValueNames[i, 2], 0) ?? 0);
+                    Field(group, i).SetValue(group, key?.GetValue(ValueNames[i, 2], 0) ?? 0);
                 }
             }
         }
@@ -163,7 +169,7 @@ namespace TELSAFEN.Library
                     if (ValueNames[i, 2].EndsWith("_Display"))
                         continue;
                     object group = Group(RegUserSetting, i);
-                    key.SetValue(ValueNames[i, 2], Convert.ToInt32(group.GetType().GetField(ValueNames[i, 1]).GetValue(group)), RegistryValueKind.DWord);
+                    key.SetValue(ValueNames[i, 2], Convert.ToInt32(Field(group, i).GetValue(group)), RegistryValueKind.DWord);
                 }
             }
         }
