@@ -19,23 +19,26 @@ namespace TELSAFEN.Tests
         public void AMenuEntryShowsItsPageAloneWithTheHighlightAndVideoOnlyOnGesturePages()
         {
             App.Seed();
-            MainForm form = App.Start();
+            MainForm form = App.Start("1");
             LinkLabel touchpad = App.Get<LinkLabel>(form, "Menu_TB"), gesture = App.Get<LinkLabel>(form, "Menu_Gesture");
-            App.Click(touchpad);
             Assert.True(App.Page(form, "TB").Visible);
-            Assert.False(App.Page(form, "Gesture").Visible);
             Assert.False(App.Page(form, "MD").Visible);
             Assert.False(form.VideoWnd.Visible);
             Assert.True(touchpad.LinkVisited);
-            Assert.False(gesture.LinkVisited);
+            App.Click(gesture);
+            App.Pump(() => App.Page(form, "Gesture").Visible);
+            Assert.True(form.VideoWnd.Visible);
+            Assert.False(App.Page(form, "TB").Visible);
+            Assert.True(gesture.LinkVisited);
+            Assert.False(touchpad.LinkVisited);
             App.Click(App.Get<LinkLabel>(form, "Menu_Metro"));
             Assert.True(App.Page(form, "MetroGesture").Visible);
-            Assert.False(App.Page(form, "TB").Visible);
+            Assert.False(App.Page(form, "Gesture").Visible);
             Assert.True(form.VideoWnd.Visible);
-            App.Click(gesture);
-            Assert.True(App.Page(form, "Gesture").Visible);
+            App.Click(touchpad);
+            Assert.True(App.Page(form, "TB").Visible);
             Assert.False(App.Page(form, "MetroGesture").Visible);
-            Assert.True(gesture.LinkVisited);
+            Assert.False(form.VideoWnd.Visible);
             App.Close(form);
         }
 

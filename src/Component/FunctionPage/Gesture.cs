@@ -942,6 +942,7 @@ namespace TELSAFEN.Component.FunctionPage
             {
                 bReady = true;
                 Visible = true;
+                MainForm.pMain.VideoWnd.Show();
             }
         }
         #endregion
