@@ -3,8 +3,10 @@
  * runs under Mono on Linux. Built as libuser32.so (also linked as libUser32.so and libwinmm.so, and
  * loaded with LD_PRELOAD for the kernel32 calls, which Mono looks up in the process itself).
  * Window messages go into Mono's own window system (System.Windows.Forms.XplatUI) through Mono's
- * embedding API, on the calling managed thread and in its application domain. There is no touchpad
- * driver window and no video: MCI keeps each clip's state and prints every command on stderr.
+ * embedding API, on the calling managed thread and in its application domain. Like user32's default
+ * handling, SendMessage of WM_SYSCOMMAND SC_MOVE then moves the window with the pointer until the
+ * left button is released. There is no touchpad driver window and no video: MCI keeps each clip's
+ * state and prints every command on stderr.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -15,9 +17,12 @@
 #include <stdlib.h>
 #include <string.h>
 #include <sys/file.h>
+#include <time.h>
 #include <unistd.h>
 #include <X11/Xlib.h>
 
+#define WM_SYSCOMMAND 0x0112
+#define SC_MOVE 0xF010
 #define ERROR_ALREADY_EXISTS 183
 #define MCIERR_UNRECOGNIZED_COMMAND 261
 #define MCIERR_INVALID_DEVICE_NAME 263
@@ -55,10 +60,61 @@ static void *xplatui_invoke(const char *name, int argc, void **args)
     return result;
 }
 
+static Display *x_display(void)
+{
+    static Display *display;
+    if (!display)
+        display = XOpenDisplay(NULL);
+    return display;
+}
+
+static int left_button_held(void)
+{
+    Display *display = x_display();
+    Window root, child;
+    int root_x, root_y, window_x, window_y;
+    unsigned int mask;
+    return display && XQueryPointer(display, DefaultRootWindow(display), &root, &child, &root_x, &root_y,
+                                    &window_x, &window_y, &mask) && (mask & Button1Mask);
+}
+
+/* user32's move loop: the window follows the pointer until the left button is released. Reading the
+ * pointer through Mono also sends Mono's pending moves to the X server, so the window moves live. */
+static void move_with_pointer(intptr_t hwnd)
+{
+    intptr_t screen = 0;
+    int pointer_x, pointer_y, last_x, last_y, x, y, width, height, client_width, client_height;
+    int8_t toplevel = 1;
+    struct timespec pause = { 0, 10000000 };
+    void *position[] = { &hwnd, &toplevel, &x, &y, &width, &height, &client_width, &client_height };
+    void *pointer[] = { &screen, &pointer_x, &pointer_y };
+    void *move[] = { &hwnd, &x, &y, &width, &height };
+    int held = left_button_held();
+    xplatui_invoke("GetWindowPos", 8, position);
+    xplatui_invoke("GetCursorPos", 3, pointer);
+    last_x = pointer_x;
+    last_y = pointer_y;
+    while (held) {
+        held = left_button_held();
+        xplatui_invoke("GetCursorPos", 3, pointer);
+        if (pointer_x != last_x || pointer_y != last_y) {
+            x += pointer_x - last_x;
+            y += pointer_y - last_y;
+            last_x = pointer_x;
+            last_y = pointer_y;
+            xplatui_invoke("SetWindowPos", 5, move);
+        }
+        nanosleep(&pause, NULL);
+    }
+}
+
 intptr_t SendMessage(intptr_t hwnd, uint32_t msg, uintptr_t wparam, intptr_t lparam)
 {
     void *args[] = { &hwnd, &msg, &wparam, &lparam };
-    return *(intptr_t *)p_object_unbox(xplatui_invoke("SendMessage", 4, args));
+    intptr_t result = *(intptr_t *)p_object_unbox(xplatui_invoke("SendMessage", 4, args));
+    if (msg == WM_SYSCOMMAND && (wparam & 0xFFF0) == SC_MOVE)
+        move_with_pointer(hwnd);
+    return result;
 }
 
 int PostMessage(intptr_t hwnd, uint32_t msg, uintptr_t wparam, intptr_t lparam)
@@ -109,9 +165,7 @@ int ReleaseCapture(void)
 
 int GetSystemMetrics(int index)
 {
-    static Display *display;
-    if (!display)
-        display = XOpenDisplay(NULL);
+    Display *display = x_display();
     if (!display)
         return 0;
     if (index == 0)
