@@ -178,7 +178,7 @@ namespace TELSAFEN
         public MainForm(string[] args)
         {
             Common.InitStatus = false;
-            if ((OSv.Version.Major >= 6) && (OSv.Version.Minor >= 2))
+            if ((OSv.Version.Major > 6) || ((OSv.Version.Major == 6) && (OSv.Version.Minor >= 2)))
             {
                 isWIN8Version = true;
             }
@@ -259,13 +259,15 @@ namespace TELSAFEN
 
             // MaxPage was already reduced by InitializeSet, so this bound counts only the pages
             // that are enabled. Example: with neither Metro nor smart-display pages, MaxPage is 3,
-            // so an argument of 3 or 4 falls back to the gesture page.
+            // so an argument of 3 or 4 falls back to the gesture page. The Metro page keeps its
+            // number 4 whenever it is shown, and 3 opens the smart-display page only when it is.
             if (args.Length > 0)
             {
                 // TryParse leaves unPageMode at 0 when the text is not a number, so bad input also
                 // opens the gesture page.
                 UInt32.TryParse(args[0], out unPageMode);
-                if (unPageMode >= MaxPage)
+                if ((unPageMode >= MaxPage && !(unPageMode == (uint)Page.METRO_PAGE && bEdgeSwipeWin8Display))
+                    || (unPageMode == (uint)Page.SD_PAGE && !bSmartDisplay))
                     unPageMode = 0;
             }
             else
@@ -1119,13 +1121,13 @@ namespace TELSAFEN
         private void ClosePicBtn_MouseEnter(object sender, EventArgs e)
         {
             bCloseBtn = true;
-            ClosePicBtn.BackgroundImage = global::TELSAFEN.Properties.Resources.close_over;
+            ClosePicBtn.Image = global::TELSAFEN.Properties.Resources.close_over;
         }
 
         private void ClosePicBtn_MouseLeave(object sender, EventArgs e)
         {
             bCloseBtn = false;
-            ClosePicBtn.BackgroundImage = global::TELSAFEN.Properties.Resources.close_normal;
+            ClosePicBtn.Image = global::TELSAFEN.Properties.Resources.close_normal;
         }
 
         private void ClosePicBtn_MouseDown(object sender, MouseEventArgs e)
@@ -1133,7 +1135,7 @@ namespace TELSAFEN
 
             if (e.Button == MouseButtons.Left)
             {
-                ClosePicBtn.BackgroundImage = global::TELSAFEN.Properties.Resources.close_down;
+                ClosePicBtn.Image = global::TELSAFEN.Properties.Resources.close_down;
             }
         }
 
@@ -1145,7 +1147,7 @@ namespace TELSAFEN
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    ClosePicBtn.BackgroundImage = global::TELSAFEN.Properties.Resources.close_over;
+                    ClosePicBtn.Image = global::TELSAFEN.Properties.Resources.close_over;
                     if (Gesture != null)
                     {
                         // Close behaves like Cancel: each existing page discards its pending
@@ -1172,7 +1174,7 @@ namespace TELSAFEN
             }
             else
             {
-                ClosePicBtn.BackgroundImage = global::TELSAFEN.Properties.Resources.close_normal;
+                ClosePicBtn.Image = global::TELSAFEN.Properties.Resources.close_normal;
             }
         }
 
@@ -1788,6 +1790,7 @@ namespace TELSAFEN
                 default:
                     break;
             }     
+            gButton.Dispose();
             return imgButton;
         }
 

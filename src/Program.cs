@@ -18,6 +18,9 @@ namespace TELSAFEN
         [DllImport("Kernel32.dll", EntryPoint = "ReleaseMutex", SetLastError = true)]
         public static extern bool ReleaseMutex(IntPtr hMutex);
 
+        [DllImport("Kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true)]
+        public static extern bool CloseHandle(IntPtr hObject);
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -52,9 +55,10 @@ namespace TELSAFEN
             // CreateMutex still returns a handle when the name already exists, so only the last
             // error tells a second instance apart. It must be read straight after the call, before
             // any other Win32 call overwrites it.
+            // The mutex then belongs to the first instance, so this handle is only closed.
             if (Marshal.GetLastWin32Error() == ERROR_ALREADY_EXISTS)
             {
-                Program.ReleaseMutex(ip);
+                Program.CloseHandle(ip);
                 return true;
             }
             return false;

@@ -50,21 +50,23 @@ namespace TELSAFEN.Tests
         }
 
         [Theory]
-        [InlineData("1", 1u, "TB")]
-        [InlineData("2", 2u, "MD")]
-        public void TheFirstArgumentOpensThatPage(string arg, uint page, string shown)
+        [InlineData("1", 1u, "TB", false)]
+        [InlineData("2", 2u, "MD", false)]
+        [InlineData("4", 4u, "MetroGesture", true)]
+        public void TheFirstArgumentOpensThatPage(string arg, uint page, string shown, bool video)
         {
             App.Seed();
             MainForm form = App.Start(arg);
             Assert.Equal(page, form.unPageMode);
             Assert.True(App.Page(form, shown).Visible);
             Assert.False(App.Page(form, "Gesture").Visible);
-            Assert.False(form.VideoWnd.Visible);
+            Assert.Equal(video, form.VideoWnd.Visible);
             App.Close(form);
         }
 
         [Theory]
         [InlineData("9")]
+        [InlineData("3")]
         [InlineData("touchpad")]
         public void AnArgumentOutOfRangeOrNotANumberOpensTheGesturePage(string arg)
         {

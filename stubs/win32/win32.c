@@ -213,6 +213,11 @@ int ReleaseMutex(intptr_t handle)
     return handle > 0;
 }
 
+int CloseHandle(intptr_t handle)
+{
+    return close((int)handle) == 0;
+}
+
 /* ---- winmm: MCI command strings ---- */
 
 struct clip { char alias[64]; char mode[16]; int shown; };

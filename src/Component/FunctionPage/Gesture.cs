@@ -862,12 +862,14 @@ namespace TELSAFEN.Component.FunctionPage
 
             //绘图,不使用缩放  
             using (ImageAttributes wrapMode = new ImageAttributes())
+            using (Image line = Resources.titleline_m)
             {
                 wrapMode.SetWrapMode(WrapMode.TileFlipXY);
-                bg.DrawImage(Resources.titleline_m, drect, 0, 0, Resources.titleline_m.Width, Resources.titleline_m.Height, GraphicsUnit.Pixel, wrapMode);
+                bg.DrawImage(line, drect, 0, 0, line.Width, line.Height, GraphicsUnit.Pixel, wrapMode);
             }
 
             bg.DrawImage(Resources.titleline_r, w - 5, 0);
+            bg.Dispose();
             return bt;
         }
 
@@ -879,10 +881,12 @@ namespace TELSAFEN.Component.FunctionPage
             Rectangle drect = new Rectangle(0, 0, w, h);
 
             using (ImageAttributes wrapMode = new ImageAttributes())
+            using (Image highlight = Resources.highlight_big)
             {
                 wrapMode.SetWrapMode(WrapMode.TileFlipXY);
-                bg.DrawImage(Resources.highlight_big, drect, 0, 0, Resources.highlight_big.Width, Resources.highlight_big.Height, GraphicsUnit.Pixel, wrapMode);
+                bg.DrawImage(highlight, drect, 0, 0, highlight.Width, highlight.Height, GraphicsUnit.Pixel, wrapMode);
             }
+            bg.Dispose();
             return bt;
         }
         #endregion

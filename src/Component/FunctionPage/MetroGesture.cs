@@ -371,10 +371,12 @@ namespace TELSAFEN.Component.FunctionPage
             Graphics g = Graphics.FromImage(result);
             Rectangle region = new Rectangle(0, 0, w, h);
             using (ImageAttributes wrapMode = new ImageAttributes())
+            using (Image highlight = TELSAFEN.Properties.Resources.highlight_big)
             {
                 wrapMode.SetWrapMode(WrapMode.TileFlipXY);
-                g.DrawImage(TELSAFEN.Properties.Resources.highlight_big, region, 0, 0, TELSAFEN.Properties.Resources.highlight_big.Width, TELSAFEN.Properties.Resources.highlight_big.Height, GraphicsUnit.Pixel, wrapMode);
+                g.DrawImage(highlight, region, 0, 0, highlight.Width, highlight.Height, GraphicsUnit.Pixel, wrapMode);
             }
+            g.Dispose();
             return result;
         }
 

@@ -205,7 +205,7 @@ namespace TELSAFEN.Component.FunctionPage.item
                 case "ro-RO":
                     // This replaces only the help text font. The item font keeps the size set in
                     // InitializeSet.
-                    this.HelpLabel.Font = new Font("", 8f, FontStyle.Regular);
+                    this.HelpLabel.Font = new Font("", 8f * Common.DPIOffset, FontStyle.Regular);
                     break;
 
             }

@@ -57,6 +57,10 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 components.Dispose();
             }
+            if (disposing && (HighLineImage != null))
+            {
+                HighLineImage.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion dispose
@@ -505,9 +509,10 @@ namespace TELSAFEN.Component.FunctionPage.item
                     // the edges, so the stretched image does not fade at its borders.
                     attributes.SetWrapMode(WrapMode.TileFlipXY);
 
-                    draw.DrawImage(Resources.highlight_small, rectangle, 0, 0,
-                                   Resources.highlight_small.Width, Resources.highlight_small.Height,
-                                   GraphicsUnit.Pixel, attributes);
+                    using (Image highlight = Resources.highlight_small)
+                        draw.DrawImage(highlight, rectangle, 0, 0,
+                                       highlight.Width, highlight.Height,
+                                       GraphicsUnit.Pixel, attributes);
                 }
             }
             return bitmap;

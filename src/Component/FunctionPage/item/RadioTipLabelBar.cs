@@ -606,6 +606,7 @@ namespace TELSAFEN.Component.FunctionPage.item
             TempGraph = Graphics.FromImage(TempImg);
             Rectangle AreaRect = new Rectangle(0, 0, w, h);
             using (ImageAttributes wrapMode = new ImageAttributes())
+            using (Image highlight = Properties.Resources.highlight_small)
             {
                 // TileFlipXY stops GDI+ from blending the stretched edge pixels with transparency,
                 // so the scaled bar has no faded border.
@@ -613,20 +614,25 @@ namespace TELSAFEN.Component.FunctionPage.item
 
                 // The whole source image is stretched to fill w x h. With the designer values it
                 // covers 355 x 55 whatever the source size.
-                TempGraph.DrawImage(Properties.Resources.highlight_small, AreaRect, 0, 0, Properties.Resources.highlight_small.Width, Properties.Resources.highlight_small.Height, GraphicsUnit.Pixel, wrapMode);
+                TempGraph.DrawImage(highlight, AreaRect, 0, 0, highlight.Width, highlight.Height, GraphicsUnit.Pixel, wrapMode);
             }
+            TempGraph.Dispose();
 
             return TempImg;
         }
 
         /// <summary>
-        /// Only the designer container is disposed here.
+        /// Disposes the designer container and the highlight bar built in InitializeSet.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (HighLineImage != null))
+            {
+                HighLineImage.Dispose();
             }
             base.Dispose(disposing);
         }
