@@ -1725,8 +1725,8 @@ namespace TELSAFEN
 
         /// <summary>
         /// Builds a button bitmap of the given size from three slices: left cap, tiled middle and
-        /// right cap. The 10-pixel margin is taken from SW_SHOWDEFAULT. Example: for 116x32, the
-        /// middle covers x 10..106 and the right cap is drawn at x 106.
+        /// right cap, with a 10-pixel margin. Example: for 116x32, the middle covers x 10..106 and
+        /// the right cap is drawn at x 106.
         /// </summary>
         Image DrawButton(Size size, uint unMode)
         {            
@@ -1734,7 +1734,7 @@ namespace TELSAFEN
             Graphics gButton = Graphics.FromImage(imgButton);
             // The middle band is 20 pixels narrower than the button, leaving 10 pixels on each
             // side for the caps.
-            Rectangle rect = new Rectangle(SW_SHOWDEFAULT, 0, size.Width - 20, size.Height);
+            Rectangle rect = new Rectangle(10, 0, size.Width - 20, size.Height);
             switch (unMode)
             {
                 case (uint)Button.DISABLE:
@@ -1749,7 +1749,7 @@ namespace TELSAFEN
                             gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_m_dis, rect, 0, 0, global::TELSAFEN.Properties.Resources.briveria_bt_m_dis.Width, global::TELSAFEN.Properties.Resources.briveria_bt_m_dis.Height, GraphicsUnit.Pixel, wrapMode);
 
                         }
-                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_dis, size.Width - SW_SHOWDEFAULT, 0);
+                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_dis, size.Width - 10, 0);
                         break;
                     }
                 case (uint)Button.NORMAL:
@@ -1760,7 +1760,7 @@ namespace TELSAFEN
                             wrapMode.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
                             gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_m_n, rect, 0, 0, global::TELSAFEN.Properties.Resources.briveria_bt_m_n.Width, global::TELSAFEN.Properties.Resources.briveria_bt_m_n.Height, GraphicsUnit.Pixel, wrapMode);
                         }
-                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_n, size.Width - SW_SHOWDEFAULT, 0);
+                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_n, size.Width - 10, 0);
                         break;
                     }
                 case (uint)Button.OVER:
@@ -1772,7 +1772,7 @@ namespace TELSAFEN
                             gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_m_o, rect, 0, 0, global::TELSAFEN.Properties.Resources.briveria_bt_m_o.Width, global::TELSAFEN.Properties.Resources.briveria_bt_m_o.Height, GraphicsUnit.Pixel, wrapMode);
 
                         }
-                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_o, size.Width - SW_SHOWDEFAULT, 0);
+                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_o, size.Width - 10, 0);
                         break;
                     }
                 case (uint)Button.DOWN:
@@ -1784,7 +1784,7 @@ namespace TELSAFEN
                             gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_m_p, rect, 0, 0, global::TELSAFEN.Properties.Resources.briveria_bt_m_p.Width, global::TELSAFEN.Properties.Resources.briveria_bt_m_p.Height, GraphicsUnit.Pixel, wrapMode);
 
                         }
-                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_p, size.Width - SW_SHOWDEFAULT, 0);
+                        gButton.DrawImage(global::TELSAFEN.Properties.Resources.briveria_bt_r_p, size.Width - 10, 0);
                         break;
                     }
                 default:
