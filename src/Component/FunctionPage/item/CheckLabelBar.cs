@@ -415,9 +415,9 @@ namespace TELSAFEN.Component.FunctionPage.item
                 {
                     // The image is detached before it is disposed, so the label never holds a
                     // disposed image if it repaints in between.
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -440,9 +440,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -468,9 +468,9 @@ namespace TELSAFEN.Component.FunctionPage.item
                 {
                     if (this.CheckItem.Image != null)
                     {
-                        Image ubHeapPointer = this.CheckItem.Image;
+                        Image oldImage = this.CheckItem.Image;
                         this.CheckItem.Image = null;
-                        ubHeapPointer.Dispose();
+                        oldImage.Dispose();
                     }
                     if (this.isCheck == true)
                     {
@@ -494,9 +494,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -517,9 +517,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -538,9 +538,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -561,9 +561,9 @@ namespace TELSAFEN.Component.FunctionPage.item
                 {
                     if (this.CheckItem.Image != null)
                     {
-                        Image ubHeapPointer = this.CheckItem.Image;
+                        Image oldImage = this.CheckItem.Image;
                         this.CheckItem.Image = null;
-                        ubHeapPointer.Dispose();
+                        oldImage.Dispose();
                     }
                     if (this.isCheck == true)
                     {
@@ -587,9 +587,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -610,9 +610,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -631,9 +631,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -656,9 +656,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
 
                 if (this.isCheck == true)
@@ -680,9 +680,9 @@ namespace TELSAFEN.Component.FunctionPage.item
                 {
                     if (this.CheckItem.Image != null)
                     {
-                        Image ubHeapPointer = this.CheckItem.Image;
+                        Image oldImage = this.CheckItem.Image;
                         this.CheckItem.Image = null;
-                        ubHeapPointer.Dispose();
+                        oldImage.Dispose();
                     }
                     if (this.isCheck == true)
                     {
@@ -706,9 +706,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -729,9 +729,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
@@ -750,9 +750,9 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 if (this.CheckItem.Image != null)
                 {
-                    Image ubHeapPointer = this.CheckItem.Image;
+                    Image oldImage = this.CheckItem.Image;
                     this.CheckItem.Image = null;
-                    ubHeapPointer.Dispose();
+                    oldImage.Dispose();
                 }
                 if (this.isCheck == true)
                 {
