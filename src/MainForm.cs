@@ -116,7 +116,7 @@ namespace TELSAFEN
         /// Delay in ms before the worker thread reveals the UI. One third of it is used as the
         /// constructor's wait.
         /// </summary>
-        public int LayoutExexutionTime = 500;
+        public int LayoutExecutionTime = 500;
         /// <summary>
         /// Registered message ids are shared system-wide for the same string. They are unique only
         /// among messages at or above 0xC000, so they are compared with == in WndProc.
@@ -212,7 +212,7 @@ namespace TELSAFEN
             isVideoActive = true;
             isS3Resume = false;
             // Integer division: 500 / 3 = 166 ms.
-            MainLayoutExexutionTime = LayoutExexutionTime / 3;
+            MainLayoutExecutionTime = LayoutExecutionTime / 3;
             InitializeComponent();
             Gesture = new Gesture();
             MD = new Mouse();
@@ -295,11 +295,11 @@ namespace TELSAFEN
             // controls hidden above would stay hidden.
             bPaintNow = true;
             CreateImgThread.Start();
-            // The constructor blocks for only MainLayoutExexutionTime (166 ms), while the worker
+            // The constructor blocks for only MainLayoutExecutionTime (166 ms), while the worker
             // thread waits the full 500 ms. The constructor therefore returns well before OpenUI
             // is invoked back onto the UI thread. Lengthening this wait to 500 ms or more would
             // make the two waits overlap.
-            Thread.Sleep(MainLayoutExexutionTime);
+            Thread.Sleep(MainLayoutExecutionTime);
         }
 
         protected override void Dispose(bool disposing)
@@ -652,7 +652,7 @@ namespace TELSAFEN
         Image ApplyImage_dis;
         #endregion
 
-        int MainLayoutExexutionTime;
+        int MainLayoutExecutionTime;
         private string userUICulture;
         Gesture Gesture = null;
         Mouse MD = null;
@@ -2181,7 +2181,7 @@ namespace TELSAFEN
         {
             while (bPaintNow)
             {
-                Thread.Sleep(LayoutExexutionTime);
+                Thread.Sleep(LayoutExecutionTime);
                 OpenUI();
                 bPaintNow = false;
             }

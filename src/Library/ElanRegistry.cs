@@ -21,7 +21,7 @@ namespace TELSAFEN.Library
 
         public class TwoFingerSet
         {
-            public object Tap_En = 0, Scroll_En = 0, Zoom_En = 0, Rotaion_En = 0, Zoom_Display = 0, Rotaion_Display = 0;
+            public object Tap_En = 0, Scroll_En = 0, Zoom_En = 0, Rotation_En = 0, Zoom_Display = 0, Rotation_Display = 0;
         }
 
         public class ThreeFingerSet
@@ -70,9 +70,9 @@ namespace TELSAFEN.Library
             { "TwoFinger", "Tap_En", "Tap_Two_Finger_Enable" },
             { "TwoFinger", "Scroll_En", "SC_Enable" },
             { "TwoFinger", "Zoom_En", "Zoom_Enable" },
-            { "TwoFinger", "Rotaion_En", "Rotation_Enable" },
+            { "TwoFinger", "Rotation_En", "Rotation_Enable" },
             { "TwoFinger", "Zoom_Display", "Zoom_Display" },
-            { "TwoFinger", "Rotaion_Display", "Rotation_Display" },
+            { "TwoFinger", "Rotation_Display", "Rotation_Display" },
             { "ThreeFinger", "Swipe_Up_En", "ThreeFingerMoveUp_Enable" },
             { "ThreeFinger", "Swipe_Down_En", "ThreeFingerMoveDown_Enable" },
             { "ThreeFinger", "Swipe_Page_En", "ThreeFingerMoveRight_Enable" },

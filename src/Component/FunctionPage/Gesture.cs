@@ -196,7 +196,7 @@ namespace TELSAFEN.Component.FunctionPage
             check_returndesk.ItemTag = (uint)Check.Check_ReturnDesktop;
             check_switchpage.ItemTag = (uint)Check.Check_SwitchPage;
             bZoomDisplay = Convert.ToBoolean(RegUserSetting.TwoFinger.Zoom_Display);
-            bRotateDisplay = Convert.ToBoolean(RegUserSetting.TwoFinger.Rotaion_Display);
+            bRotateDisplay = Convert.ToBoolean(RegUserSetting.TwoFinger.Rotation_Display);
             bSwipeDisplay = Convert.ToBoolean(RegUserSetting.ThreeFinger.Swipe_Display);
             if (bZoomDisplay)
                 check_zoom.Visible = true;
@@ -427,7 +427,7 @@ namespace TELSAFEN.Component.FunctionPage
             check_scroll.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Scroll_En);
 
             check_zoom.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Zoom_En);
-            check_rotate.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Rotaion_En);
+            check_rotate.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Rotation_En);
 
             check_switchwnd.CheckStatus = Convert.ToBoolean(RegUserSetting.ThreeFinger.Swipe_Up_En);
             check_returndesk.CheckStatus = Convert.ToBoolean(RegUserSetting.ThreeFinger.Swipe_Down_En);
@@ -488,7 +488,7 @@ namespace TELSAFEN.Component.FunctionPage
             check_scroll.CheckStatus = Convert.ToBoolean(RegDefaultSetting.TwoFinger.Scroll_En);
 
             check_zoom.CheckStatus = Convert.ToBoolean(RegDefaultSetting.TwoFinger.Zoom_En);
-            check_rotate.CheckStatus = Convert.ToBoolean(RegDefaultSetting.TwoFinger.Rotaion_En);
+            check_rotate.CheckStatus = Convert.ToBoolean(RegDefaultSetting.TwoFinger.Rotation_En);
 
             check_switchwnd.CheckStatus = Convert.ToBoolean(RegDefaultSetting.ThreeFinger.Swipe_Up_En);
             check_returndesk.CheckStatus = Convert.ToBoolean(RegDefaultSetting.ThreeFinger.Swipe_Down_En);
@@ -547,7 +547,7 @@ namespace TELSAFEN.Component.FunctionPage
             check_popup.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Tap_En);
             check_scroll.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Scroll_En);
             check_zoom.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Zoom_En);
-            check_rotate.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Rotaion_En);
+            check_rotate.CheckStatus = Convert.ToBoolean(RegUserSetting.TwoFinger.Rotation_En);
 
             check_switchwnd.CheckStatus = Convert.ToBoolean(RegUserSetting.ThreeFinger.Swipe_Up_En);
             check_returndesk.CheckStatus = Convert.ToBoolean(RegUserSetting.ThreeFinger.Swipe_Down_En);
@@ -924,7 +924,7 @@ namespace TELSAFEN.Component.FunctionPage
             {
                 if (Parent != null)
                 {
-                    Thread.Sleep(MainForm.pMain.LayoutExexutionTime);
+                    Thread.Sleep(MainForm.pMain.LayoutExecutionTime);
                     OpenUI();
                     bPaintNow = false;
                 }

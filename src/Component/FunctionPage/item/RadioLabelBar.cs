@@ -159,8 +159,8 @@ namespace TELSAFEN.Component.FunctionPage.item
 
         private void InitializeSet()
         {
-            var currUICuture = CultureInfo.CurrentUICulture.Name;
-            switch (currUICuture)
+            var currUICulture = CultureInfo.CurrentUICulture.Name;
+            switch (currUICulture)
             {
                 case "zh-HK":
                 case "zh-TW":
