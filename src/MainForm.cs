@@ -676,135 +676,135 @@ namespace TELSAFEN
             switch (userUICulture)
             {
                 case "th-TH":   //Thai
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)16 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)16 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)16 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)16 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)16 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);    //Thai
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 16 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 16 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 16 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 16 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 16 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 14 * fDPIOffset, FontStyle.Regular);    //Thai
                     break;
                 case "el-GR":   //Greek
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //Greek
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //Greek
                     break;
                 case "nb-NO":   //Norwegian
                 case "sl-SI":   //Sloven
                 case "da-DK":   //Danish
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //Norwegian //Sloven //Danish
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //Norwegian //Sloven //Danish
                     break;
                 case "pt-PT":   //Portuguese
                 case "sv-SE":   //Swedish
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //Portuguese  //Swedish
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //Portuguese  //Swedish
                     break;
                 case "fr-FR":   //France
                 case "pl-PL":   //Polish
                 case "tr-TR":   //Turkish
                 case "ru-RU":   //Russian
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)11 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)11 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)11 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)11 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)11 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //France //Polish //Turkish //Russian
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 11 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 11 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 11 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 11 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 11 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //France //Polish //Turkish //Russian
                     break;
                 case "de-DE":   //German
                 case "sk-SK":   //Slovakian
                 case "es-ES":   //Spain
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)10 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)10 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)10 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)10 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)10 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //German //Slovak //Spanish
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 10 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 10 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 10 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 10 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 10 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //German //Slovak //Spanish
                     break;
                 case "zh-HK":   //ChineseTW
                 case "zh-TW":
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //ChineseTW
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //ChineseTW
                     break;
                 case "zh-CN":   //ChineseCN     
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //ChineseCN    
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //ChineseCN    
                     break;
                 case "ko-KR":   //Korea
                 case "ja-JP":   //Japan
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_SD.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)13 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //Korea  //Japan
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_SD.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 13 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //Korea  //Japan
                     break;
                 default:
-                    TPTitleFont = new Font("", (float)48 * fDPIOffset, FontStyle.Regular);
-                    Menu_Gesture.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_Metro.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
+                    TPTitleFont = new Font("", 48 * fDPIOffset, FontStyle.Regular);
+                    Menu_Gesture.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_Metro.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
                     // The English layout and any culture not listed use 14-point menus.
-                    Menu_SD.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_MD.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    Menu_TB.Font = new Font("", (float)14 * fDPIOffset, FontStyle.Regular);
-                    OKBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    CancelBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    ApplyBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);
-                    AllDefaultBtnFont = new Font("", (float)12 * fDPIOffset, FontStyle.Regular);    //English
+                    Menu_SD.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_MD.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    Menu_TB.Font = new Font("", 14 * fDPIOffset, FontStyle.Regular);
+                    OKBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    CancelBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    ApplyBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);
+                    AllDefaultBtnFont = new Font("", 12 * fDPIOffset, FontStyle.Regular);    //English
                     break;
             }
 

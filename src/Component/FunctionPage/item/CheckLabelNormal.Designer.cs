@@ -113,24 +113,24 @@ namespace TELSAFEN.Component.FunctionPage.item
                 //繁體中文版本
                 case "zh-HK":
 				case "zh-TW":
-                    this.ItemLabel.Font = new System.Drawing.Font("微軟正黑體", 12 * (float)Library.Common.DPIOffset,
+                    this.ItemLabel.Font = new System.Drawing.Font("微軟正黑體", 12 * Library.Common.DPIOffset,
                                             System.Drawing.FontStyle.Regular);
                     break;
 
                 //簡體中文版本
                 case "zh-CN":
-                    this.ItemLabel.Font = new System.Drawing.Font("微软雅黑", 12 * (float)Library.Common.DPIOffset,
+                    this.ItemLabel.Font = new System.Drawing.Font("微软雅黑", 12 * Library.Common.DPIOffset,
                         System.Drawing.FontStyle.Regular);
                     break;
 
                 case "ko-KR":
                 case "ja-JP":
-                    this.ItemLabel.Font = new System.Drawing.Font("Microsoft YaHei UI", 12 * (float)Library.Common.DPIOffset,
+                    this.ItemLabel.Font = new System.Drawing.Font("Microsoft YaHei UI", 12 * Library.Common.DPIOffset,
                      System.Drawing.FontStyle.Regular);
                     break;
 
                 default:
-                    this.ItemLabel.Font = new System.Drawing.Font("Default", 16 * (float)Library.Common.DPIOffset, System.Drawing.FontStyle.Regular);
+                    this.ItemLabel.Font = new System.Drawing.Font("Default", 16 * Library.Common.DPIOffset, System.Drawing.FontStyle.Regular);
                     break;
             }
 
@@ -143,7 +143,7 @@ namespace TELSAFEN.Component.FunctionPage.item
             {
                 //泰文系統調整Layout
                 case "th-TH":
-                    this.ItemLabel.Font = new System.Drawing.Font("Default", 18 * (float)Library.Common.DPIOffset, System.Drawing.FontStyle.Regular);
+                    this.ItemLabel.Font = new System.Drawing.Font("Default", 18 * Library.Common.DPIOffset, System.Drawing.FontStyle.Regular);
                     break;
             }
             this.Invalidate();

@@ -28,25 +28,25 @@ namespace TELSAFEN.Component.FunctionPage.item
                 //繁體中文版本
                 case "zh-HK":
 				case "zh-TW":
-                    this.ItemLabel.Font = new System.Drawing.Font("微軟正黑體", (float)(12 * Library.Common.DPIOffset),
+                    this.ItemLabel.Font = new System.Drawing.Font("微軟正黑體", 12 * Library.Common.DPIOffset,
                                             System.Drawing.FontStyle.Regular);
                     return;
 
                 //簡體中文版本
                 case "zh-CN":
-                    this.ItemLabel.Font = new System.Drawing.Font("微软雅黑", (float)(12 * Library.Common.DPIOffset),
+                    this.ItemLabel.Font = new System.Drawing.Font("微软雅黑", 12 * Library.Common.DPIOffset,
                         System.Drawing.FontStyle.Regular);
                     return;
 
                 case "ko-KR":
                 case "ja-JP":
-                    this.ItemLabel.Font = new System.Drawing.Font("Microsoft YaHei UI", (float)(12 * Library.Common.DPIOffset),
+                    this.ItemLabel.Font = new System.Drawing.Font("Microsoft YaHei UI", 12 * Library.Common.DPIOffset,
                      System.Drawing.FontStyle.Regular);
                     return;
             }
 
             //其他語系使用Default字體
-            this.ItemLabel.Font = new System.Drawing.Font("Default", (float)(12) * Library.Common.DPIOffset, System.Drawing.FontStyle.Regular);
+            this.ItemLabel.Font = new System.Drawing.Font("Default", 12 * Library.Common.DPIOffset, System.Drawing.FontStyle.Regular);
         }
 
         /// <summary>
