@@ -268,7 +268,7 @@ namespace TELSAFEN
                 UInt32.TryParse(args[0], out unPageMode);
                 if ((unPageMode >= MaxPage && !(unPageMode == (uint)Page.METRO_PAGE && bEdgeSwipeWin8Display))
                     || (unPageMode == (uint)Page.SD_PAGE && !bSmartDisplay))
-                    unPageMode = 0;
+                    unPageMode = (uint)Page.GESTURE_PAGE;
             }
             else
             {
@@ -540,12 +540,11 @@ namespace TELSAFEN
             // Failed, aborted or superseded notifications do not restart playback.
             if (m.Msg == 0x3B9) // MM_MCINOTIFY
             {
-                IntPtr uWMvideoStatus = m.WParam;
-                if (uWMvideoStatus.ToInt32() == 1)
+                if (m.WParam.ToInt32() == 1)
                 {
                     // play next video
                     FileIndex = (FileIndex + 1) % FileNumber;
-                    cmdMci.Play(PlayList[FileIndex].ToString(), this);
+                    cmdMci.Play(PlayList[FileIndex], this);
                 }
             }
             else if (m.Msg == RegBRIVERIAGetXYMax)
@@ -565,8 +564,7 @@ namespace TELSAFEN
             }
             else if (m.Msg == WM_POWERBROADCAST)
             {
-                IntPtr uWMpbtStatus = m.WParam;
-                if (uWMpbtStatus.ToInt32() == PBT_APMSUSPEND)
+                if (m.WParam.ToInt32() == PBT_APMSUSPEND)
                 {
 
                 }
@@ -1034,8 +1032,7 @@ namespace TELSAFEN
         /// </summary>
         void AdjustUILayout(string MultiCountry)
         {
-            string strMultiCountry = MultiCountry;
-            switch (strMultiCountry)//Culturename
+            switch (MultiCountry)//Culturename
             {
                 case "ar-SA":   //Arabic
                     AllDefaultBtn.Size = new Size(200, 32);
@@ -1467,7 +1464,6 @@ namespace TELSAFEN
         {
             if (e.Button == MouseButtons.Left)
             {
-                LinkLabel Link = (LinkLabel)sender;
                 unPageMode = (uint)Page.GESTURE_PAGE;
                 ChangeMode(unPageMode);
             }
@@ -1477,7 +1473,6 @@ namespace TELSAFEN
         {
             if (e.Button == MouseButtons.Left)
             {
-                LinkLabel Link = (LinkLabel)sender;
                 unPageMode = (uint)Page.SD_PAGE;
                 ChangeMode(unPageMode);
             }
@@ -1487,7 +1482,6 @@ namespace TELSAFEN
         {
             if (e.Button == MouseButtons.Left)
             {
-                LinkLabel Link = (LinkLabel)sender;
                 unPageMode = (uint)Page.MD_PAGE;
                 ChangeMode(unPageMode);
             }
@@ -1497,7 +1491,6 @@ namespace TELSAFEN
         {
             if (e.Button == MouseButtons.Left)
             {
-                LinkLabel Link = (LinkLabel)sender;
                 unPageMode = (uint)Page.TB_PAGE;
                 ChangeMode(unPageMode);
             }
@@ -1507,7 +1500,6 @@ namespace TELSAFEN
         {
             if (e.Button == MouseButtons.Left)
             {
-                LinkLabel Link = (LinkLabel)sender;
                 unPageMode = (uint)Page.METRO_PAGE;
                 ChangeMode(unPageMode);
             }
@@ -1818,13 +1810,13 @@ namespace TELSAFEN
                         PlayList_1F_Tap.CopyTo(PlayList, 0);
                         if (Is_1F_Tap_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_1F_Tap_FileOpened = true;
                         }
                         // Marks single-file mode, so Stop, Hide and Close act on PlayList[0]
                         // instead of PlayList[FileIndex].
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_1F_Activate":
@@ -1832,11 +1824,11 @@ namespace TELSAFEN
                         PlayList_1F_DBTap.CopyTo(PlayList, 0);
                         if (Is_1F_DBTap_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_1F_DBTap_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_1F_Drag":
@@ -1844,11 +1836,11 @@ namespace TELSAFEN
                         PlayList_1F_DnD.CopyTo(PlayList, 0);
                         if (Is_1F_DnD_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_1F_DnD_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_2F_Popup":
@@ -1856,11 +1848,11 @@ namespace TELSAFEN
                         PlayList_2F_Popup.CopyTo(PlayList, 0);
                         if (Is_2F_Popup_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_2F_Popup_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_2F_Scroll":
@@ -1868,11 +1860,11 @@ namespace TELSAFEN
                         PlayList_2F_Scroll.CopyTo(PlayList, 0);
                         if (Is_2F_Scroll_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_2F_Scroll_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_2F_Zoom":
@@ -1880,11 +1872,11 @@ namespace TELSAFEN
                         PlayList_2F_Zoom.CopyTo(PlayList, 0);
                         if (Is_2F_Zoom_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_2F_Zoom_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_2F_Zoom_all":
@@ -1892,11 +1884,11 @@ namespace TELSAFEN
                         PlayList_2F_Zoom_all.CopyTo(PlayList, 0);
                         if (Is_2F_Zoom_all_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_2F_Zoom_all_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_2F_Rotation":
@@ -1904,11 +1896,11 @@ namespace TELSAFEN
                         PlayList_2F_Rotation.CopyTo(PlayList, 0);
                         if (Is_2F_Rotate_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_2F_Rotate_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_3F_SwitchWnd":
@@ -1916,11 +1908,11 @@ namespace TELSAFEN
                         PlayList_3F_SwitchWnd.CopyTo(PlayList, 0);
                         if (Is_3F_SwitchWnd_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_3F_SwitchWnd_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_3F_ReturnDesk":
@@ -1928,11 +1920,11 @@ namespace TELSAFEN
                         PlayList_3F_ReturnDesk.CopyTo(PlayList, 0);
                         if (Is_3F_ReturnDesk_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_3F_ReturnDesk_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_3F_SwitchPage":
@@ -1940,11 +1932,11 @@ namespace TELSAFEN
                         PlayList_3F_SwitchPage.CopyTo(PlayList, 0);
                         if (Is_3F_SwitchPage_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_3F_SwitchPage_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_3F_NormalSwitchWnd":
@@ -1952,11 +1944,11 @@ namespace TELSAFEN
                         PlayList_3F_NormalSwitchWnd.CopyTo(PlayList, 0);
                         if (Is_3F_NormalSwitchWnd_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_3F_NormalSwitchWnd_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_Swipe_Right":
@@ -1964,11 +1956,11 @@ namespace TELSAFEN
                         PlayList_RightSwipe.CopyTo(PlayList, 0);
                         if (Is_RightSwipe_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_RightSwipe_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_Swipe_Top":
@@ -1976,11 +1968,11 @@ namespace TELSAFEN
                         PlayList_TopSwipe.CopyTo(PlayList, 0);
                         if (Is_TopSwipe_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_TopSwipe_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_Swipe_Left":
@@ -1988,11 +1980,11 @@ namespace TELSAFEN
                         PlayList_LeftSwipe.CopyTo(PlayList, 0);
                         if (Is_LeftSwipe_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_LeftSwipe_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
                 case "Function_AppList":
@@ -2000,11 +1992,11 @@ namespace TELSAFEN
                         PlayList_AppList.CopyTo(PlayList, 0);
                         if (Is_AppList_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_AppList_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
 
@@ -2013,11 +2005,11 @@ namespace TELSAFEN
                         PlayList_SnapView.CopyTo(PlayList, 0);
                         if (Is_SnapView_FileOpened == false)
                         {
-                            cmdMci.Open(PlayList[0].ToString(), this);
+                            cmdMci.Open(PlayList[0], this);
                             Is_SnapView_FileOpened = true;
                         }
                         cmdMci.IsOneFile = true;
-                        cmdMci.Play(PlayList[0].ToString(), this);
+                        cmdMci.Play(PlayList[0], this);
                         break;
                     }
 
@@ -2034,11 +2026,11 @@ namespace TELSAFEN
         {
             if (cmdMci.IsOneFile)
             {
-                cmdMci.Stop(PlayList[0].ToString());
+                cmdMci.Stop(PlayList[0]);
             }
             else
             {
-                cmdMci.Stop(PlayList[FileIndex].ToString());
+                cmdMci.Stop(PlayList[FileIndex]);
             }
         }
 
@@ -2046,11 +2038,11 @@ namespace TELSAFEN
         {
             if (cmdMci.IsOneFile)
             {
-                cmdMci.Hide(PlayList[0].ToString());
+                cmdMci.Hide(PlayList[0]);
             }
             else
             {
-                cmdMci.Hide(PlayList[FileIndex].ToString());
+                cmdMci.Hide(PlayList[FileIndex]);
             }
         }
 
@@ -2058,11 +2050,11 @@ namespace TELSAFEN
         {
             if (cmdMci.IsOneFile)
             {
-                cmdMci.Close(PlayList[0].ToString());
+                cmdMci.Close(PlayList[0]);
             }
             else
             {
-                cmdMci.Close(PlayList[FileIndex].ToString());
+                cmdMci.Close(PlayList[FileIndex]);
             }
         }
 
