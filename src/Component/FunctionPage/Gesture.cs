@@ -76,7 +76,7 @@ namespace TELSAFEN.Component.FunctionPage
             if (m.Msg == MSG_CHECKDOWN)
             {
                 SendMessage(this.Parent.Handle, MSG_CHANGESET, (UIntPtr)0, (IntPtr)0);
-                if ((int)m.WParam == 1)
+                if ((int)m.WParam == (int)Check.Check_Tap)
                 {
                     if (check_select.CheckStatus)
                     {
@@ -97,7 +97,7 @@ namespace TELSAFEN.Component.FunctionPage
                         check_drag.SetCheckDisable(true);
                     }
                 }
-                else if ((int)m.WParam == 2)
+                else if ((int)m.WParam == (int)Check.Check_DBTap)
                 {
                     if (check_activate.CheckStatus)
                         check_drag.SetCheckDisable(false);
@@ -775,44 +775,44 @@ namespace TELSAFEN.Component.FunctionPage
         {
             switch (unItem)
             {
-                case 0:
+                case (uint)Check.InitItem:
                     Common.InitStatus = true;
                     MainForm.pMain.PlayVideo("Function_Init_Tap");
                     break;
-                case 1:
+                case (uint)Check.Check_Tap:
                     MainForm.pMain.PlayVideo("Function_1F_Tap");
                     break;
-                case 2:
+                case (uint)Check.Check_DBTap:
                     MainForm.pMain.PlayVideo("Function_1F_Activate");
                     break;
-                case 3:
+                case (uint)Check.Check_DnD:
                     MainForm.pMain.PlayVideo("Function_1F_Drag");
                     break;
-                case 4:
+                case (uint)Check.Check_Popup:
                     MainForm.pMain.PlayVideo("Function_2F_Popup");
                     break;
-                case 5:
+                case (uint)Check.Check_Scroll:
                     MainForm.pMain.PlayVideo("Function_2F_Scroll");
                     break;
-                case 6:
+                case (uint)Check.Check_Zoom:
                     if ((bool)Common.WIN8Version)
                         MainForm.pMain.PlayVideo("Function_2F_Zoom_all");
                     else
                         MainForm.pMain.PlayVideo("Function_2F_Zoom");
                     break;
-                case 7:
+                case (uint)Check.Check_Rotation:
                     MainForm.pMain.PlayVideo("Function_2F_Rotation");
                     break;
-                case 8:
+                case (uint)Check.Check_SwitchWnd:
                     if ((bool)Common.WIN8Version)
                         MainForm.pMain.PlayVideo("Function_3F_NormalSwitchWnd");
                     else
                         MainForm.pMain.PlayVideo("Function_3F_SwitchWnd");
                     break;
-                case 9:
+                case (uint)Check.Check_ReturnDesktop:
                     MainForm.pMain.PlayVideo("Function_3F_ReturnDesk");
                     break;
-                case 10:
+                case (uint)Check.Check_SwitchPage:
                     MainForm.pMain.PlayVideo("Function_3F_SwitchPage");
                     break;
             }
